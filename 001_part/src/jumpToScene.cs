@@ -1,0 +1,15 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class jumpToScene : MonoBehaviour
+{
+    public virtual void Update()
+    {
+        // Checks the space key once on each frame it is pressed.
+        if (Input.GetKeyDown("space"))
+        {
+        }
+    }
+}
