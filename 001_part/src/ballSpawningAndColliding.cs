@@ -247,9 +247,17 @@ public class ballSpawningAndColliding : MonoBehaviour
 	}
 	
 	public virtual void missedFeedback(){
+		if(mainControl.gameMode == "practice" && guideType != 0){
+			guidObject.renderer.enabled = true;
+			if(guideType == 1){ guidObject.renderer.materials[0].SetTexture("_MainTex", notification_guide_left);}
+			if(guideType == 2){ guidObject.renderer.materials[0].SetTexture("_MainTex", notification_guide_right);}
+		}
 	}
 	
 	public virtual void readyFeedback(){
+		feedbackManager.renderer.enabled = false;
+		guidObject.renderer.enabled = false;
+		guideType = 0;
 	}
 	
 	public virtual void OnTriggerEnter(Collider collision)

@@ -289,9 +289,8 @@ public partial class customisationMenu : MonoBehaviour
 	
 	public virtual void  setBallColour ()
 	{
-		// The bound allows currentBallColour to equal amountOfBallColours, which is one past the
-		// last index of arrBallColours.
-		if (currentBallColour < (amountOfBallColours + 1))
+		// A value past the last ball texture leaves the ball as it is.
+		if (currentBallColour < amountOfBallColours)
 		{
 			footballMain.renderer.materials[0].SetTexture("_MainTex", arrBallColours[currentBallColour]);
 		}
@@ -651,6 +650,32 @@ public partial class customisationMenu : MonoBehaviour
 	
 	public virtual void  Main ()
 	{
+	}
+
+	/// <summary>
+	/// Puts the texture for character i of the name into currentLetterToAssign: its letter in
+	/// either case, else the space texture.
+	/// </summary>
+	public virtual void getCurrentLetter(int i)
+	{
+		Texture[] letters = {
+			letterATexture, letterBTexture, letterCTexture, letterDTexture, letterETexture, letterFTexture, letterGTexture,
+			letterHTexture, letterITexture, letterJTexture, letterKTexture, letterLTexture, letterMTexture, letterNTexture,
+			letterOTexture, letterPTexture, letterQTexture, letterRTexture, letterSTexture, letterTTexture, letterUTexture,
+			letterVTexture, letterWTexture, letterXTexture, letterYTexture, letterZTexture };
+		int letter = char.ToUpperInvariant(stringPlayerName[i]) - 'A';
+		currentLetterToAssign = letter >= 0 && letter < letters.Length ? letters[letter] : letterSpaceTexture;
+	}
+
+	/// <summary>
+	/// Puts the texture for character i of the number into currentNumberToAssign: its digit, else
+	/// the space texture.
+	/// </summary>
+	public virtual void getCurrentNumber(int i)
+	{
+		Texture[] numbers = { number0Texture, number1Texture, number2Texture, number3Texture, number4Texture, number5Texture, number6Texture, number7Texture, number8Texture, number9Texture };
+		int digit = stringPlayerNumber[i] - '0';
+		currentNumberToAssign = digit >= 0 && digit < numbers.Length ? numbers[digit] : letterSpaceTexture;
 	}
 
 }

@@ -27,4 +27,26 @@ public class gameTitles : MonoBehaviour
     /// Scale applied to the off-state texture size.
     /// </summary>
     public float scaleOfButton = 0.75f;
+
+    /// <summary>
+    /// Sizes and centres the title on xPosition and yPosition percent of the screen, as
+    /// gameFeedback does, and shows the title of the mode carried from the mode menu.
+    /// </summary>
+    public virtual void Start()
+    {
+        modeToCarry = buttonControllerModemenu.modeToCarry;
+        thisGUITexture = (GUITexture)this.GetComponent(typeof(GUITexture));
+        onePercentOfScreenWidth = Screen.width / 100;
+        onePercentOfScreenHeight = Screen.height / 100;
+        float _width = thisButtonsOffState.width * scaleOfButton;
+        float _height = thisButtonsOffState.height * scaleOfButton;
+        thisButtonsRect = new Rect(onePercentOfScreenWidth * xPosition - _width / 2,
+            onePercentOfScreenHeight * yPosition - _height / 2, _width, _height);
+        thisGUITexture.pixelInset = thisButtonsRect;
+
+        if (modeToCarry == "practice") { thisGUITexture.texture = title_practice; }
+        if (modeToCarry == "classic") { thisGUITexture.texture = title_classic; }
+        if (modeToCarry == "target") { thisGUITexture.texture = title_target; }
+        if (modeToCarry == "goal") { thisGUITexture.texture = title_goal; }
+    }
 }

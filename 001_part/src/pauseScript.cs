@@ -1,0 +1,8 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class pauseScript : MonoBehaviour
+{
+	public bool isPaused;
+}
