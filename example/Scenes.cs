@@ -68,7 +68,7 @@ public class LevelScene
 		s.control = controlObject.AddComponent<mainControl>();
 		s.control.player = Parts.Obj("player", 0f, 1f, -5f);
 
-		s.ball = Parts.Model("football", 1, 0f, 0.1f, -15.5f);
+		s.ball = Parts.Model("football", 1, 0f, 0f, -15.5f);
 		s.ball.AddComponent<Rigidbody>();
 		s.ball.AddComponent<Collider>().size = new Vector3(0.22f, 0.22f, 0.22f);
 		s.ball.AddComponent<AudioSource>();
