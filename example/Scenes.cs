@@ -277,6 +277,7 @@ public class CustomisationScene
 		s.playerModel = Parts.Model("playerModel", 3);
 		s.playerModel.transform.parent = s.container.transform;
 		s.hairs = Enumerable.Range(1, 5).Select(i => Parts.Model("hairType_0" + i, 1, 0f, 1.8f, 0f)).ToArray();
+		foreach (GameObject hair in s.hairs) hair.renderer.enabled = false;
 		s.ballModel = Parts.Model("football", 1, 1f, 0.1f, 1f);
 		s.ballModel.renderer.material.SetTexture("_MainTex", new Texture { name = "ballUnpainted" });
 		s.nameOdd = Parts.Model("nameOdd", 9);
