@@ -141,7 +141,7 @@ namespace UnityEngine
 		internal bool awoken, started;
 
 		/// <summary>Runs the named method of this script.</summary>
-		public void StartCoroutine(string methodName) => Engine.Send(this, methodName, null);
+		public void StartCoroutine(string methodName) => Engine.Send(this, methodName);
 
 		public static void print(object message) => Console.WriteLine(message);
 

@@ -88,7 +88,7 @@ namespace UnityEngine
 		internal static List<GameObject> roots = new List<GameObject>();
 		internal static List<(Object target, float due)> pendingDestroys = new List<(Object, float)>();
 		internal static HashSet<string> keysDown = new HashSet<string>(), keysNextFrame = new HashSet<string>();
-		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+		static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
 
 		/// <summary>Starts an empty scene of that name at time 0, with no keys, no saved settings and a seeded Random.</summary>
 		public static void Reset(string sceneName)
@@ -135,15 +135,15 @@ namespace UnityEngine
 			foreach (MonoBehaviour script in scripts.Where(s => !s.started))
 			{
 				script.started = true;
-				Send(script, "Start", null);
+				Send(script, "Start");
 			}
-			scripts.ForEach(s => Send(s, "FixedUpdate", null));
+			scripts.ForEach(s => Send(s, "FixedUpdate"));
 			foreach (Rigidbody body in SceneObjects().Select(go => go.rigidbody).Where(b => b != null))
 			{
 				body.position += body.velocity * fixedDeltaTime;
 			}
-			scripts.ForEach(s => Send(s, "Update", null));
-			scripts.ForEach(s => Send(s, "OnGUI", null));
+			scripts.ForEach(s => Send(s, "Update"));
+			scripts.ForEach(s => Send(s, "OnGUI"));
 			foreach (var pending in pendingDestroys.Where(p => p.due <= Time.time).ToList())
 			{
 				pendingDestroys.Remove(pending);
@@ -158,24 +158,24 @@ namespace UnityEngine
 		{
 			if (script.awoken) return;
 			script.awoken = true;
-			Send(script, "Awake", null);
+			Send(script, "Awake");
 		}
 
-		/// <summary>Calls the script's method of that name, if it has one, as the engine calls its messages.</summary>
-		internal static void Send(MonoBehaviour script, string methodName, object value)
+		/// <summary>Calls the script's method of that name taking those arguments, if it has one, as the engine calls its messages.</summary>
+		internal static void Send(MonoBehaviour script, string methodName, params object[] args)
 		{
 			if (!script.gameObject) return;
-			Type type = script.GetType();
-			if (!methods.TryGetValue((type, methodName), out MethodInfo method))
+			var key = (script.GetType(), methodName, args.Length);
+			if (!methods.TryGetValue(key, out MethodInfo method))
 			{
-				method = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-					.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == (value == null ? 0 : 1));
-				methods[(type, methodName)] = method;
+				method = key.Item1.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+					.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length == args.Length);
+				methods[key] = method;
 			}
 			if (method == null) return;
 			try
 			{
-				method.Invoke(script, value == null ? null : new[] { value });
+				method.Invoke(script, args);
 			}
 			catch (TargetInvocationException e)
 			{
