@@ -42,6 +42,9 @@ public static class Parts
 		return script;
 	}
 
+	/// <summary>The clip playing and the clips queued after it.</summary>
+	public static string Clips(Animation clips) => clips.playing + string.Concat(clips.queued.Select(q => " then " + q));
+
 	public static string TextureName(GameObject model, int slot)
 	{
 		Texture texture = model.renderer.materials[slot].GetTexture("_MainTex");
@@ -252,11 +255,10 @@ public class LevelScene
 		string Shown(GameObject board) => board.renderer.enabled ? Parts.TextureName(board, 0).Replace("notification_", "") : "none";
 		var spawned = UnityEngine.Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>()
 			.Where(go => go.tag != "Untagged").GroupBy(go => go.tag).Select(g => g.Key + " " + g.Count());
-		Animation clips = net.animation;
 		return string.Format("mode {0} | score {1} | goals {2} | lives {3} | {4} | {5}s | notification {6} | guide {7} | net {8} | spawned {9}",
 			mainControl.gameMode, mainControl.myScore, mainControl.amountOfGoalsScoredThisGame, ballSpawningAndColliding.livesLeftInTarget,
 			mainControl.gameState, mainControl.secondsElapsedSinceRoundStart, Shown(feedback), Shown(guide),
-			clips.playing + string.Concat(clips.queued.Select(q => " then " + q)), spawned.Any() ? string.Join(", ", spawned) : "nothing");
+			Parts.Clips(net.animation), spawned.Any() ? string.Join(", ", spawned) : "nothing");
 	}
 }
 
@@ -331,10 +333,9 @@ public class CustomisationScene
 
 	public string Line()
 	{
-		Animation clips = container.animation;
 		return string.Format("view {0} | camera {1:F2} from its view | clip {2} | name {3} | number {4}",
 			customisationMenu.lookingAt, Vector3.Distance(camera.transform.position, ViewPosition().transform.position),
-			clips.playing + string.Concat(clips.queued.Select(q => " then " + q)), Slots(nameOdd, nameEven), Slots(numberOdd, numberEven));
+			Parts.Clips(container.animation), Slots(nameOdd, nameEven), Slots(numberOdd, numberEven));
 	}
 }
 

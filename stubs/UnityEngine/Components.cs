@@ -30,7 +30,6 @@ namespace UnityEngine
 	public struct RaycastHit
 	{
 		public Vector3 point;
-		public float distance;
 		public Collider collider;
 
 		public Transform transform => collider.transform;
@@ -54,7 +53,7 @@ namespace UnityEngine
 				if (box.bounds.EnterDistance(origin, unit, out float along) && along <= distance)
 				{
 					distance = along;
-					hitInfo = new RaycastHit { point = origin + unit * along, distance = along, collider = box };
+					hitInfo = new RaycastHit { point = origin + unit * along, collider = box };
 					hit = true;
 				}
 			}
