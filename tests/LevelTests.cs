@@ -35,16 +35,17 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void ThreeGoalsInClassicPayTheStreakBonus()
+	public void GoalsInClassicPayTheThreeFiveAndTenGoalStreakBonuses()
 	{
 		LevelScene s = Level("classic");
-		for (int i = 0; i < 3; i++)
+		for (int i = 0; i < 10; i++)
 		{
 			s.Meet(LevelScene.Find("GoalBottom_"));
 			NextBall(s);
+			if (i == 2) Assert.Equal(3 * 1000 + 5000, mainControl.myScore);
 		}
-		Assert.Equal(3, mainControl.amountOfGoalsScoredThisGame);
-		Assert.Equal(3 * 1000 + 5000, mainControl.myScore);
+		Assert.Equal(10, mainControl.amountOfGoalsScoredThisGame);
+		Assert.Equal(10 * 1000 + 5000 + 10000 + 5000 + 15000, mainControl.myScore);
 	}
 
 	[Fact]
@@ -109,7 +110,7 @@ public class LevelTests : SceneTest
 	}
 
 	[Fact]
-	public void TargetsPayByValueAndGoalsPayNothingInTargetMode()
+	public void TargetsPayByValueAndAGoalAfterThemCountsInTargetMode()
 	{
 		LevelScene s = Level("target");
 		foreach ((GameObject prefab, int points) in new[] { (s.spawner.targetPrefabLow, 1000), (s.spawner.targetPrefabMid, 5000), (s.spawner.targetPrefabHi, 10000) })
@@ -122,8 +123,8 @@ public class LevelTests : SceneTest
 			Assert.False(target);
 		}
 		s.Meet(LevelScene.Find("GoalTop_"));
-		Assert.Equal(10000, mainControl.myScore);
-		Assert.Equal(0, mainControl.amountOfGoalsScoredThisGame);
+		Assert.Equal(12000, mainControl.myScore);
+		Assert.Equal(1, mainControl.amountOfGoalsScoredThisGame);
 	}
 
 	[Fact]
@@ -332,10 +333,10 @@ public class LevelTests : SceneTest
 		Assert.Equal((-512f, -384f, 1024f, 768f), (background.x, background.y, background.width, background.height));
 		Assert.Equal("feedback_ready", gameFeedback.thisGUITexture.texture.name);
 		Rect feedback = gameFeedback.thisGUITexture.pixelInset;
-		Assert.Equal((404f, 466f, 192f, 48f), (feedback.x, feedback.y, feedback.width, feedback.height));
+		Assert.Equal((416f, 513.6f, 192f, 48f), (feedback.x, feedback.y, feedback.width, feedback.height));
 		GUITexture title = s.title.GetComponent<GUITexture>();
 		Assert.Equal("title_target", title.texture.name);
-		Assert.Equal((404f, 606f), (title.pixelInset.x, title.pixelInset.y));
+		Assert.Equal((416f, 667.2f), (title.pixelInset.x, title.pixelInset.y));
 	}
 
 	[Fact]

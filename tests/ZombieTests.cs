@@ -14,15 +14,15 @@ public class ZombieTests : SceneTest
 	[Fact]
 	public void TheWaveSpawnsOneZombieEachRateOfSpawnSpacedApart()
 	{
-		ZombieScene.Build();
+		ZombieScene.Build().spawner.amountOfZombiesPerWave = 4;
 		Engine.RunFrames(30);
 		Assert.Single(ZombieScene.Zombies());
 		Engine.RunFrames(25);
 		Assert.Equal(2, ZombieScene.Zombies().Length);
 		Engine.RunFrames(100);
 		GameObject[] zombies = ZombieScene.Zombies();
-		Assert.Equal(3, zombies.Length);
-		Assert.True(Vector3.Distance(zombies[1].transform.position, zombies[2].transform.position) >= 1f);
+		Assert.Equal(4, zombies.Length);
+		Assert.All(zombies, z => Assert.All(zombies.Where(other => other != z), other => Assert.True(Vector3.Distance(z.transform.position, other.transform.position) >= 1f)));
 		Assert.All(zombies, z => Assert.InRange(z.transform.position.z, -14f, -6f));
 	}
 
@@ -48,6 +48,12 @@ public class ZombieTests : SceneTest
 		Assert.True(hit.transform.Find("BloodSpurt").gameObject.particleEmitter.emit);
 		Assert.True(zombie.getTimeZombieWasShotAt && zombie.isHoldingPlaceAfterGettingShot);
 		Assert.Equal(Time.time - Engine.fixedDeltaTime, zombie.lastTimeBloodEmitted, 3);
+		s = ZombieScene.Build();
+		s.spawner.amountOfZombiesPerWave = 0;
+		s.gun.bulletEmitter.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
+		GameObject aside = (GameObject)Object.Instantiate(s.spawner.enemyPrefab, s.gun.bulletEmitter.transform.rotation * Vector3.forward * 5f, Quaternion.identity);
+		s.Shoot();
+		Assert.Equal(20, aside.GetComponent<moveEnemies>().zombieHealth);
 	}
 
 	[Fact]
@@ -56,7 +62,7 @@ public class ZombieTests : SceneTest
 		ZombieScene s = Wave();
 		s.bulletPrefab.GetComponent<bulletMovement>().piercingLevel = 2;
 		s.Shoot();
-		Assert.Equal(10, ZombieScene.Zombies().OrderByDescending(z => z.transform.position.z).First().GetComponent<moveEnemies>().zombieHealth);
+		Assert.Equal(new[] { 20, 20, 30 }, ZombieScene.Zombies().OrderByDescending(z => z.transform.position.z).Select(z => z.GetComponent<moveEnemies>().zombieHealth));
 		s = ZombieScene.Build();
 		s.spawner.amountOfZombiesPerWave = 0;
 		s.gun.createBullet();

@@ -349,7 +349,7 @@ public class ballSpawningAndColliding : MonoBehaviour
 
 		
 		if(!mainControl.ballMustBeReset)
-		{ if(!collision.gameObject.name.Contains("GoalBottom_") || !collision.gameObject.name.Contains("GoalTop_") || !collision.gameObject.name.Contains("GoalMiddle_"))
+		{ if(!collision.gameObject.name.Contains("GoalBottom_") && !collision.gameObject.name.Contains("GoalTop_") && !collision.gameObject.name.Contains("GoalMiddle_"))
 			{ if(mainControl.goalScored == true)
 				{ transform.position = new Vector3(transform.position.x, 0.3f, transform.position.z);
 					//dont let the ball keep moving not sure this works 
@@ -388,43 +388,22 @@ public class ballSpawningAndColliding : MonoBehaviour
 				if(collision.gameObject.name.Contains("GoalMiddle_")){ mainControl.myScore += pointForGoal500;}
 				mainControl.scoreNeedsSettled = true;
 				
-//TARGET CODE 
-				if(buttonControllerModemenu.modeToCarry == "target" && mainControl.gameMode == "target"){ if(targetHitThisGo)
-					{ //not needed - but thought might need it 
-						mainControl.trailObject.renderer.enabled = false;
-						mainControl.goalScored = true;
-						mainControl.amountOfGoalsScoredThisGame++;
-						if(collision.gameObject.name.Contains("GoalBottom_")){ mainControl.myScore += pointForGoal1000;}
-						if(collision.gameObject.name.Contains("GoalTop_")){ mainControl.myScore += pointForGoal2000;}
-						if(collision.gameObject.name.Contains("GoalMiddle_")){ mainControl.myScore += pointForGoal500;}
-						mainControl.scoreNeedsSettled = true;
-					}else if(livesLeftInTarget > 0){
-						mainControl.trailObject.renderer.enabled = false;
-						mainControl.goalScored = true;
-						mainControl.amountOfGoalsScoredThisGame++;
-						if(collision.gameObject.name.Contains("GoalBottom_")){ mainControl.myScore += pointForGoal1000;}
-						if(collision.gameObject.name.Contains("GoalTop_")){ mainControl.myScore += pointForGoal2000; }
-						if(collision.gameObject.name.Contains("GoalMiddle_")){ mainControl.myScore += pointForGoal500; }
-						mainControl.scoreNeedsSettled = true;
-						targetHitThisGo = false;
-						mainControl.goalScored = true; //need to set this twice 
-					}
-				}//end target code 
 				//reset the bonus score counters 
 				if(mainControl.gameMode != "practice")
 				{ mainControl.scoreCount_1++;
 					mainControl.scoreCount_2++;
 					mainControl.scoreCount_3++;
-					// Only one streak bonus is paid per goal, checked smallest first. A lower
-					// bonus resets the counters below it, so after the 3-goal bonus, scoreCount_2
-					// and scoreCount_3 keep counting.
+					// Only one streak bonus is paid per goal, checked smallest first, but the tenth
+					// goal pays the 10-goal bonus instead of the 5-goal one. A bonus resets its own
+					// counter and those below it, so after the 3-goal bonus, scoreCount_2 and
+					// scoreCount_3 keep counting.
 					if((mainControl.scoreCount_1 % 3) == 0)
 					{ mainControl.myScore += 5000;
 						feedbackManager.renderer.enabled = true;
 						feedbackManager.renderer.materials[0].SetTexture( "_MainTex", arrVolleyNotifications[20] );
 						mainControl.scoreCount_1 = 0;
 					}else
-						if((mainControl.scoreCount_2 % 5) == 0)
+						if((mainControl.scoreCount_2 % 5) == 0 && (mainControl.scoreCount_3 % 10) != 0)
 					{ mainControl.myScore += 10000;
 						feedbackManager.renderer.enabled = true;
 						feedbackManager.renderer.materials[0].SetTexture( "_MainTex", arrVolleyNotifications[21] );
@@ -441,6 +420,28 @@ public class ballSpawningAndColliding : MonoBehaviour
 					}
 				}
 			}
+//TARGET CODE 
+			if(mainControl.goalScored == false && buttonControllerModemenu.modeToCarry == "target" && mainControl.gameMode == "target"){ if(targetHitThisGo)
+				{ //not needed - but thought might need it 
+					mainControl.trailObject.renderer.enabled = false;
+					mainControl.goalScored = true;
+					mainControl.amountOfGoalsScoredThisGame++;
+					if(collision.gameObject.name.Contains("GoalBottom_")){ mainControl.myScore += pointForGoal1000;}
+					if(collision.gameObject.name.Contains("GoalTop_")){ mainControl.myScore += pointForGoal2000;}
+					if(collision.gameObject.name.Contains("GoalMiddle_")){ mainControl.myScore += pointForGoal500;}
+					mainControl.scoreNeedsSettled = true;
+				}else if(livesLeftInTarget > 0){
+					mainControl.trailObject.renderer.enabled = false;
+					mainControl.goalScored = true;
+					mainControl.amountOfGoalsScoredThisGame++;
+					if(collision.gameObject.name.Contains("GoalBottom_")){ mainControl.myScore += pointForGoal1000;}
+					if(collision.gameObject.name.Contains("GoalTop_")){ mainControl.myScore += pointForGoal2000; }
+					if(collision.gameObject.name.Contains("GoalMiddle_")){ mainControl.myScore += pointForGoal500; }
+					mainControl.scoreNeedsSettled = true;
+					targetHitThisGo = false;
+					mainControl.goalScored = true; //need to set this twice 
+				}
+			}//end target code 
 		}//==================END GOAL CODE
 	}//END ONTRIGGERENTER
 	

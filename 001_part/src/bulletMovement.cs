@@ -11,6 +11,7 @@ public class bulletMovement : MonoBehaviour {
 	
 	public bool isPaused = false;
 	public GameObject pauseObject;
+	private GameObject zombieLastHit; //a piercing bullet passes through the zombie it has just hit 
 	public bulletMovement () {
 		bulletSpeed = 0.2f;
 		bulletDamage = 10;
@@ -35,8 +36,9 @@ public class bulletMovement : MonoBehaviour {
 		Vector3 currentPosition = this.gameObject.transform.position;
 		Quaternion currentRotation = this.gameObject.transform.rotation; 
 		RaycastHit hit;		hit = default(RaycastHit);
-	// Casts along world -Z by bulletRaycastDistance, not along the bullet's own facing.
-	if(Physics.Raycast (transform.position, -Vector3.forward, out hit, bulletRaycastDistance)){
+	// Casts along the bullet's own facing, the way Translate moves it, by bulletRaycastDistance.
+	if(Physics.Raycast (transform.position, currentRotation * Vector3.forward, out hit, bulletRaycastDistance) && hit.collider.gameObject != zombieLastHit){
+		zombieLastHit = hit.collider.gameObject;
 		// Each hit uses up one pierce; with the default piercingLevel 1 the first hit destroys the
 		// bullet.
 		piercingLevel = piercingLevel - 1;

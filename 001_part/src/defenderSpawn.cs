@@ -213,12 +213,11 @@ public virtual void spawnUntilDone(){
 			spawnedWall.transform.position = defenderPosition;
 			spawnedWall.gameObject.tag="wallOfMen";
 
-			// GameObject.Find returns the first active match by name. With more than one wall in
-			// the scene, these may be children of another wall. A missing name gives null and
-			// throws on .animation.
-			GameObject defender1 = GameObject.Find ("defender1");
-			GameObject defender2 = GameObject.Find ("defender2");
-			GameObject defender3 = GameObject.Find ("defender3");
+			// The defenders are looked up among the new wall's own children, since the old wall
+			// is only taken out at the end of the frame. A missing name gives null and throws.
+			GameObject defender1 = spawnedWall.transform.Find ("defender1").gameObject;
+			GameObject defender2 = spawnedWall.transform.Find ("defender2").gameObject;
+			GameObject defender3 = spawnedWall.transform.Find ("defender3").gameObject;
 			defender1.animation.CrossFade ("defenderIdle2");
 			defender2.animation.CrossFade ("defenderIdleOther");
 			defender3.animation.CrossFade ("defenderIdle3");
@@ -243,9 +242,9 @@ public virtual void spawnUntilDone(){
 			spawnedWall.transform.position = defenderPosition;
 			spawnedWall.gameObject.tag="wallOfMen";
 			
-			GameObject defender1 = GameObject.Find ("defender1");
-			GameObject defender2 = GameObject.Find ("defender2");
-			GameObject defender3 = GameObject.Find ("defender3");
+			GameObject defender1 = spawnedWall.transform.Find ("defender1").gameObject;
+			GameObject defender2 = spawnedWall.transform.Find ("defender2").gameObject;
+			GameObject defender3 = spawnedWall.transform.Find ("defender3").gameObject;
 			defender1.animation.CrossFade ("defenderIdle2");
 			defender2.animation.CrossFade ("defenderIdleOther");
 			defender3.animation.CrossFade ("defenderIdle3");
@@ -405,9 +404,9 @@ public virtual void spawnWall(){
 		spawnedWall.transform.position = defenderPosition;
 		spawnedWall.gameObject.tag="wallOfMen";
 		
-		GameObject defender1 = GameObject.Find ("defender1");
-		GameObject defender2 = GameObject.Find ("defender2");
-		GameObject defender3 = GameObject.Find ("defender3");
+		GameObject defender1 = spawnedWall.transform.Find ("defender1").gameObject;
+		GameObject defender2 = spawnedWall.transform.Find ("defender2").gameObject;
+		GameObject defender3 = spawnedWall.transform.Find ("defender3").gameObject;
 		defender1.animation.CrossFade ("defenderIdle2");
 		defender2.animation.CrossFade ("defenderIdleOther");
 		defender3.animation.CrossFade ("defenderIdle3");

@@ -99,9 +99,8 @@ public class enemySpawnScript : MonoBehaviour
             float distanceBetweenLastTwoSpawns = Vector3.Distance(positionLastGenerated, spawnedEnemyPosition);
 
 
-            // A fresh candidate is drawn for each existing enemy and only checked against that one
-            // enemy, so the final point is only known to be far enough from the last enemy looked
-            // at.
+            // A fresh candidate is drawn for each existing enemy and redrawn until it is far enough
+            // from every enemy, so the final point keeps its distance from all of them.
             foreach (GameObject zombie in GameObject.FindGameObjectsWithTag("EnemySpawn"))
             {
                 Vector3 positionOfThisZombie;
@@ -121,9 +120,9 @@ public class enemySpawnScript : MonoBehaviour
 
                 //check the distance between positionLastGenerated and  spawnedEnemyPosition, then find all zombies and check that that position is sufficiently far away for all zombies on screen
 
-                float distanceBetweenSpawnPositionAndThisZombie = Vector3.Distance(positionOfThisZombie, spawnedEnemyPosition);
+                float distanceBetweenSpawnPositionAndThisZombie = distanceToNearestEnemy(spawnedEnemyPosition);
 
-                // Redraws until the point is at least minDistanceBetweenSpawns from this enemy; if
+                // Redraws until the point is at least minDistanceBetweenSpawns from every enemy; if
                 // the area is too small for that distance, this never ends.
                 while (distanceBetweenSpawnPositionAndThisZombie < minDistanceBetweenSpawns)
                 {
@@ -135,7 +134,7 @@ public class enemySpawnScript : MonoBehaviour
                                         UnityEngine.Random.Range(0f, zScaleIWantToWorkWith);
                     spawnedEnemyPosition = new Vector3(XToSpawnAt, 0.3136103f, ZToSpawnAt);
                     rotationOfEnemyToSpawn = Quaternion.Euler(270, 0, 180);
-                    distanceBetweenSpawnPositionAndThisZombie = Vector3.Distance(positionOfThisZombie, spawnedEnemyPosition);
+                    distanceBetweenSpawnPositionAndThisZombie = distanceToNearestEnemy(spawnedEnemyPosition);
                 }
             }
 
@@ -144,5 +143,16 @@ public class enemySpawnScript : MonoBehaviour
             // Tagging every spawn lets the enemy count and the spacing check find it.
             instance.gameObject.tag = "EnemySpawn";
         }
+    }
+
+    //the distance from a spawn point to the nearest enemy already spawned
+    public virtual float distanceToNearestEnemy(Vector3 position)
+    {
+        float nearest = float.MaxValue;
+        foreach (GameObject zombie in GameObject.FindGameObjectsWithTag("EnemySpawn"))
+        {
+            nearest = Mathf.Min(nearest, Vector3.Distance(zombie.transform.position, position));
+        }
+        return nearest;
     }
 }

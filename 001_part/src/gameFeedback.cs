@@ -38,10 +38,9 @@ public class gameFeedback : MonoBehaviour
         // Stored in a static field, so the last gameFeedback to start wins if several exist.
         thisGUITexture = (GUITexture)this.GetComponent(typeof(GUITexture));
 
-        // Integer division happens before the value is stored, so an 850-pixel-wide screen gives 8
-        // rather than 8.5.
-        onePercentOfScreenWidth = Screen.width / 100;
-        onePercentOfScreenHeight = Screen.height / 100;
+        // Divided as floats, so an 850-pixel-wide screen gives 8.5.
+        onePercentOfScreenWidth = Screen.width / 100f;
+        onePercentOfScreenHeight = Screen.height / 100f;
 
         //maintain scaling
 

@@ -36,8 +36,8 @@ public class gameTitles : MonoBehaviour
     {
         modeToCarry = buttonControllerModemenu.modeToCarry;
         thisGUITexture = (GUITexture)this.GetComponent(typeof(GUITexture));
-        onePercentOfScreenWidth = Screen.width / 100;
-        onePercentOfScreenHeight = Screen.height / 100;
+        onePercentOfScreenWidth = Screen.width / 100f;
+        onePercentOfScreenHeight = Screen.height / 100f;
         float _width = thisButtonsOffState.width * scaleOfButton;
         float _height = thisButtonsOffState.height * scaleOfButton;
         thisButtonsRect = new Rect(onePercentOfScreenWidth * xPosition - _width / 2,
