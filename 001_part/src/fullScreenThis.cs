@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class fullScreenThis : MonoBehaviour
@@ -8,46 +7,38 @@ public class fullScreenThis : MonoBehaviour
     public virtual void Awake()
     {
         //centering
-        float XToSpawnAt = 0.5f;
+        float xCentre = 0.5f;
         // Viewport coordinates run from 0 to 1, so 0.5 on both axes centres the texture.
-        Vector3 _enemyTwo = guiTexture.transform.position;
-        _enemyTwo.x = XToSpawnAt;
-        Vector3 _spawnPoint = guiTexture.transform.position = _enemyTwo;
-        float YToSpawnAt = 0.5f;
-        Vector3 _enemyTwo2 = guiTexture.transform.position;
-        _enemyTwo2.y = YToSpawnAt;
-        Vector3 _spawnPoint2 = guiTexture.transform.position = _enemyTwo2;
+        Vector3 position = guiTexture.transform.position;
+        position.x = xCentre;
+        guiTexture.transform.position = position;
+        float yCentre = 0.5f;
+        position = guiTexture.transform.position;
+        position.y = yCentre;
+        guiTexture.transform.position = position;
 
         //scaling
-        int _screenWidth = Screen.width;
+        int screenWidth = Screen.width;
         // pixelInset is a struct, so each change is made to a copy and then written back.
-        Rect _fov = this.guiTexture.pixelInset;
-        float _where;
-        _where = _fov.width = _screenWidth;
-        Rect _tBase;
-        _tBase = this.guiTexture.pixelInset = _fov;
+        Rect inset = this.guiTexture.pixelInset;
+        inset.width = screenWidth;
+        this.guiTexture.pixelInset = inset;
 
-        int _screenHeight = Screen.height;
-        Rect _fov2 = this.guiTexture.pixelInset;
-        float _where2;
-        _where2 = _fov2.height = _screenHeight;
-        Rect _tBase2;
-        _tBase2 = this.guiTexture.pixelInset = _fov2;
+        int screenHeight = Screen.height;
+        inset = this.guiTexture.pixelInset;
+        inset.height = screenHeight;
+        this.guiTexture.pixelInset = inset;
 
         // A negative half-screen offset lines the screen-sized inset up with the centred position,
         // which makes the image cover the whole screen.
-        int _xPosition = -Screen.width / 2;
-        Rect _fov3 = this.guiTexture.pixelInset;
-        float _where3;
-        _where3 = _fov3.x = _xPosition;
-        Rect _tBase3;
-        _tBase3 = this.guiTexture.pixelInset = _fov3;
+        int xPosition = -Screen.width / 2;
+        inset = this.guiTexture.pixelInset;
+        inset.x = xPosition;
+        this.guiTexture.pixelInset = inset;
 
-        int _yPosition = -Screen.height / 2;
-        Rect _fov4 = this.guiTexture.pixelInset;
-        float _where4;
-        _where4 = _fov4.y = _yPosition;
-        Rect _tBase4;
-        _tBase4 = this.guiTexture.pixelInset = _fov4;
+        int yPosition = -Screen.height / 2;
+        inset = this.guiTexture.pixelInset;
+        inset.y = yPosition;
+        this.guiTexture.pixelInset = inset;
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class gameFeedback : MonoBehaviour
@@ -44,53 +43,38 @@ public class gameFeedback : MonoBehaviour
 
         //maintain scaling
 
-        float _width = thisButtonsOffState.width * scaleOfButton;
-        Rect _fov = thisGUITexture.pixelInset;
-        float _where;
-        _where = _fov.width = _width;
-        Rect _tBase;
-        _tBase = thisGUITexture.pixelInset = _fov;
+        float width = thisButtonsOffState.width * scaleOfButton;
+        Rect inset = thisGUITexture.pixelInset;
+        inset.width = width;
+        thisGUITexture.pixelInset = inset;
 
-        float _height = thisButtonsOffState.height * scaleOfButton;
-        Rect _fov2 = thisGUITexture.pixelInset;
-        float _where2;
-        _where2 = _fov2.height = _height;
-        Rect _tBase2;
-        _tBase2 = thisGUITexture.pixelInset = _fov2;
+        float height = thisButtonsOffState.height * scaleOfButton;
+        inset = thisGUITexture.pixelInset;
+        inset.height = height;
+        thisGUITexture.pixelInset = inset;
 
 
         //PositionBasedOnItsScreenWidthAndHeight
 
-        float _screenWidth = Screen.width;
-        // Screen.width minus _screenWidth is zero, so x is xPosition percent of the width minus
-        // half the inset width, which centres the image on that point.
-        float _xPosition = Screen.width - _screenWidth + onePercentOfScreenWidth * xPosition -
-                           thisGUITexture.pixelInset.width / 2;
-        Rect _fov3 = thisGUITexture.pixelInset;
-        float _where3;
-        _where3 = _fov3.x = _xPosition;
-        Rect _tBase3;
-        _tBase3 = thisGUITexture.pixelInset = _fov3;
+        // x is xPosition percent of the width minus half the inset width, which centres the image
+        // on that point.
+        float insetX = onePercentOfScreenWidth * xPosition - thisGUITexture.pixelInset.width / 2;
+        inset = thisGUITexture.pixelInset;
+        inset.x = insetX;
+        thisGUITexture.pixelInset = inset;
 
-        float _screenHeight = Screen.height;
-        float _yPosition = Screen.height - _screenHeight + onePercentOfScreenHeight * yPosition -
-                           thisGUITexture.pixelInset.height / 2;
-        Rect _fov4 = thisGUITexture.pixelInset;
-        float _where4;
-        _where4 = _fov4.y = _yPosition;
-        Rect _tBase4;
-        _tBase4 = thisGUITexture.pixelInset = _fov4;
+        float insetY = onePercentOfScreenHeight * yPosition - thisGUITexture.pixelInset.height / 2;
+        inset = thisGUITexture.pixelInset;
+        inset.y = insetY;
+        thisGUITexture.pixelInset = inset;
 
         thisButtonsRect = new Rect(thisGUITexture.pixelInset.x, thisGUITexture.pixelInset.y,
             thisGUITexture.pixelInset.width, thisGUITexture.pixelInset.height);
 
         // Alpha is set to 100, far above the usual 0 to 1 range.
-        int _value = 100;
-        Color _putBackInSpace = thisGUITexture.color;
-        float _put;
-        _put = _putBackInSpace.a = _value;
-        Color _backInSpace;
-        _backInSpace = thisGUITexture.color = _putBackInSpace;
+        Color colour = thisGUITexture.color;
+        colour.a = 100;
+        thisGUITexture.color = colour;
 
         thisGUITexture.texture = feedback_ready;
     }

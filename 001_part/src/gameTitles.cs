@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class gameTitles : MonoBehaviour
@@ -38,10 +37,10 @@ public class gameTitles : MonoBehaviour
         thisGUITexture = (GUITexture)this.GetComponent(typeof(GUITexture));
         onePercentOfScreenWidth = Screen.width / 100f;
         onePercentOfScreenHeight = Screen.height / 100f;
-        float _width = thisButtonsOffState.width * scaleOfButton;
-        float _height = thisButtonsOffState.height * scaleOfButton;
-        thisButtonsRect = new Rect(onePercentOfScreenWidth * xPosition - _width / 2,
-            onePercentOfScreenHeight * yPosition - _height / 2, _width, _height);
+        float width = thisButtonsOffState.width * scaleOfButton;
+        float height = thisButtonsOffState.height * scaleOfButton;
+        thisButtonsRect = new Rect(onePercentOfScreenWidth * xPosition - width / 2,
+            onePercentOfScreenHeight * yPosition - height / 2, width, height);
         thisGUITexture.pixelInset = thisButtonsRect;
 
         if (modeToCarry == "practice") { thisGUITexture.texture = title_practice; }
