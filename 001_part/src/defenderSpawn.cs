@@ -204,12 +204,11 @@ public virtual void spawnUntilDone(){
 			Vector3 wallShadowPosition = new Vector3(wallPosUsing.transform.position.x,0.001f,wallPosUsing.transform.position.z);
 			GameObject spawnedWall;
 			spawnedWall = Instantiate(wall3ManPrefab, wallPosUsing.transform.position, spawnRotation) as GameObject;
-			float defenderRotationX;
+			float wallHeight;
 			Vector3 defenderPosition;
-			// Despite the name, this value is the wall's height, written into y below.
-			defenderRotationX = 0.4522156f;
+			wallHeight = 0.4522156f;
 			defenderPosition = spawnedWall.transform.position;
-			defenderPosition.y = defenderRotationX;
+			defenderPosition.y = wallHeight;
 			spawnedWall.transform.position = defenderPosition;
 			spawnedWall.gameObject.tag="wallOfMen";
 
@@ -234,11 +233,11 @@ public virtual void spawnUntilDone(){
 			Vector3 wallShadowPosition = new Vector3(wallPosUsing.transform.position.x,0.001f,wallPosUsing.transform.position.z);
 			GameObject spawnedWall;
 			spawnedWall = Instantiate(wall3ManPrefab, wallPosUsing.transform.position, spawnRotation) as GameObject;
-			float defenderRotationX;
+			float wallHeight;
 			Vector3 defenderPosition;
-			defenderRotationX = 0.4522156f;
+			wallHeight = 0.4522156f;
 			defenderPosition = spawnedWall.transform.position;
-			defenderPosition.y = defenderRotationX;
+			defenderPosition.y = wallHeight;
 			spawnedWall.transform.position = defenderPosition;
 			spawnedWall.gameObject.tag="wallOfMen";
 			
@@ -396,11 +395,11 @@ public virtual void spawnWall(){
 		Vector3 wallShadowPosition = new Vector3(wallPosUsing.transform.position.x,0.001f,wallPosUsing.transform.position.z);
 		GameObject spawnedWall;
 		spawnedWall = Instantiate(wall3ManPrefab, wallPosUsing.transform.position, spawnRotation) as GameObject;
-		float defenderRotationX;
+		float wallHeight;
 		Vector3 defenderPosition;
-		defenderRotationX = 0.4522156f;
+		wallHeight = 0.4522156f;
 		defenderPosition = spawnedWall.transform.position;
-		defenderPosition.y = defenderRotationX;
+		defenderPosition.y = wallHeight;
 		spawnedWall.transform.position = defenderPosition;
 		spawnedWall.gameObject.tag="wallOfMen";
 		
