@@ -2,24 +2,16 @@ using UnityEngine;
 [System.Serializable]
 public class bulletMovement : MonoBehaviour {
 
-	public float bulletSpeed;
-	public int bulletDamage;
-	public float bulletRaycastDistance;
-	public int timeBeforeDestroyingBullet;
-	public int piercingLevel;
+	public float bulletSpeed = 0.2f;
+	public int bulletDamage = 10;
+	public float bulletRaycastDistance = 1.0f;
+	public int timeBeforeDestroyingBullet = 4;
+	public int piercingLevel = 1;
 	public GameObject thisZombiesBlood;
 	
 	public bool isPaused = false;
 	public GameObject pauseObject;
 	private GameObject zombieLastHit; //a piercing bullet passes through the zombie it has just hit 
-	public bulletMovement () {
-		bulletSpeed = 0.2f;
-		bulletDamage = 10;
-		bulletRaycastDistance = 1.0f;
-		timeBeforeDestroyingBullet = 4;
-		piercingLevel = 1;
-		
-	}
 	//moving this into seperate function becasue pause button needs to know what time in the game it is 
 	public virtual void checkIfPaused (){		pauseObject = GameObject.Find ("pauseManager"); //hidden level manager 
 		isPaused = ((pauseScript)pauseObject.GetComponent(typeof(pauseScript))).isPaused;
@@ -33,9 +25,8 @@ public class bulletMovement : MonoBehaviour {
 	
 	public virtual void Update () {	checkIfPaused();
 		if(!isPaused){
-		Vector3 currentPosition = this.gameObject.transform.position;
 		Quaternion currentRotation = this.gameObject.transform.rotation; 
-		RaycastHit hit;		hit = default(RaycastHit);
+		RaycastHit hit;
 	// Casts along the bullet's own facing, the way Translate moves it, by bulletRaycastDistance.
 	if(Physics.Raycast (transform.position, currentRotation * Vector3.forward, out hit, bulletRaycastDistance) && hit.collider.gameObject != zombieLastHit){
 		zombieLastHit = hit.collider.gameObject;

@@ -305,7 +305,7 @@ public partial class customisationMenu : MonoBehaviour
 		if (PlayerPrefs.GetInt("game_shirtnum_change") == 1)
 		{
 			GUI.SetNextControlName("textFieldPlayerNumber");
-			stringPlayerNumber = GUI.TextField(new Rect((float)regularMidPoint, regularTopPointOfNumberButton, 30 * (Screen.height/100), 10 * (Screen.height/100)), stringPlayerNumber, maxCharactersForNumberAllowed, customButton);
+			stringPlayerNumber = GUI.TextField(new Rect(regularMidPoint, regularTopPointOfNumberButton, 30 * (Screen.height/100), 10 * (Screen.height/100)), stringPlayerNumber, maxCharactersForNumberAllowed, customButton);
 			if (GUI.GetNameOfFocusedControl () == "textFieldPlayerNumber")
 			{
 				setFocus("back");
@@ -314,7 +314,7 @@ public partial class customisationMenu : MonoBehaviour
 		if (PlayerPrefs.GetInt("game_name_change") == 1)
 		{
 			GUI.SetNextControlName("textFieldPlayerName");
-			stringPlayerName = GUI.TextField(new Rect((float)regularMidPoint, regularTopPointOfNameButton, 30 * (Screen.height/100), 10 * (Screen.height/100)), stringPlayerName, maxCharactersForNameAllowed, customButton);
+			stringPlayerName = GUI.TextField(new Rect(regularMidPoint, regularTopPointOfNameButton, 30 * (Screen.height/100), 10 * (Screen.height/100)), stringPlayerName, maxCharactersForNameAllowed, customButton);
 			if (GUI.GetNameOfFocusedControl () == "textFieldPlayerName")
 			{
 				setFocus("back");
@@ -648,10 +648,6 @@ public partial class customisationMenu : MonoBehaviour
 		amountOfHairColours = arrAfroHairColours.Length;
 	}
 	
-	public virtual void  Main ()
-	{
-	}
-
 	/// <summary>
 	/// Puts the texture for character i of the name into currentLetterToAssign: its letter in
 	/// either case, else the space texture.

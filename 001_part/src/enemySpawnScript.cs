@@ -40,7 +40,7 @@ public class enemySpawnScript : MonoBehaviour
         checkIfPaused();
         // Spawns at most one enemy per call, and only once more than rateOfSpawn seconds have
         // passed since the last spawn.
-        if (!isPaused && spawnedSoFar < amountInThisWave && (Time.time - timeSpawnedLast <= rateOfSpawn) == false)
+        if (!isPaused && spawnedSoFar < amountInThisWave && Time.time - timeSpawnedLast > rateOfSpawn)
         {
             spawnedSoFar++;
             spawnRandomEnemy();

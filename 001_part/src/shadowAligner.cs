@@ -28,17 +28,13 @@ public class shadowAligner : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if ((bool)objectToShadow)
+		if (objectToShadow)
 		{
 			// Keeps the shadow under the object in x and z and pins it just above y = 0 so it does
 			// not fight with the ground surface.
 			Vector3 shadowPosition = transform.position;
 			shadowPosition.x = objectToShadow.transform.position.x;
-			transform.position = shadowPosition;
-			shadowPosition = transform.position;
 			shadowPosition.y = 0.001f;
-			transform.position = shadowPosition;
-			shadowPosition = transform.position;
 			shadowPosition.z = objectToShadow.transform.position.z;
 			transform.position = shadowPosition;
 			heightDifference = objectToShadow.transform.position.y - transform.position.y;
@@ -49,7 +45,7 @@ public class shadowAligner : MonoBehaviour
 			// Alpha falls linearly from 1 at ground level to 0 at one unit up; the else branch
 			// hides it when the object sits at or below the shadow.
 			currentAlpha = 2f - heightDifference;
-			if (!(currentAlpha >= 1f))
+			if (currentAlpha < 1f)
 			{
 				Color color = transform.renderer.material.color;
 				color.a = 1f - (heightDifference - 1f);

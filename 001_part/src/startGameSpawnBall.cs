@@ -63,7 +63,7 @@ public class startGameSpawnBall : MonoBehaviour
 	/// </summary>
 	public virtual void getTimeStuff()
 	{
-		if (!(mainControl.gameState == "endGame"))
+		if (mainControl.gameState != "endGame")
 		{
 			if (amountToChangeTimeBy == 0)
 			{
@@ -82,7 +82,7 @@ public class startGameSpawnBall : MonoBehaviour
 		getTimeStuff();
 		// The ball is released only after the ready delay has passed since timeReadyForVolley, and
 		// only while the game is frozen in the playing state.
-		if (mainControl.gameState == "playing" && mainControl.gameIsFrozen && !(Time.time - timeReadyForVolley <= timeBetweenClickingReadyButtonAndAllowingControl))
+		if (mainControl.gameState == "playing" && mainControl.gameIsFrozen && Time.time - timeReadyForVolley > timeBetweenClickingReadyButtonAndAllowingControl)
 		{
 			// Range(0, 3) gives 0, 1 or 2, so the ball starts high about one time in three.
 			int randomStart = UnityEngine.Random.Range(0, 3);
@@ -123,11 +123,10 @@ public class startGameSpawnBall : MonoBehaviour
 				// ballHasBeenFiredAtPlayer stays false.
 				if (mainControl.sideToSpawnOn == 0)
 				{
-					if (!(footballMain.transform.position.x == -2.4f) || !(footballMain.transform.position.y == 0.1f) || !(footballMain.transform.position.z == -15.5f))
+					if (footballMain.transform.position.x != -2.4f || footballMain.transform.position.y != 0.1f || footballMain.transform.position.z != -15.5f)
 					{
 						print("ball not in rightPos");
-						string text = "ball at:";
-						print(string.IsNullOrEmpty(text) ? ((object)footballMain.transform.position) : ((object)(text + footballMain.transform.position)));
+						print("ball at:" + footballMain.transform.position);
 						footballMain.transform.position = new Vector3(-2.4f, 0.1f, -15.5f);
 						ballRotation = footballMain.transform.rotation;
 						ballRotation.x = 0f;
