@@ -11,33 +11,25 @@ public class fullScreenThis : MonoBehaviour
         // Viewport coordinates run from 0 to 1, so 0.5 on both axes centres the texture.
         Vector3 position = guiTexture.transform.position;
         position.x = xCentre;
-        guiTexture.transform.position = position;
         float yCentre = 0.5f;
-        position = guiTexture.transform.position;
         position.y = yCentre;
         guiTexture.transform.position = position;
 
         //scaling
         int screenWidth = Screen.width;
-        // pixelInset is a struct, so each change is made to a copy and then written back.
+        // pixelInset is a struct, so the changes are made to a copy and then written back.
         Rect inset = this.guiTexture.pixelInset;
         inset.width = screenWidth;
-        this.guiTexture.pixelInset = inset;
 
         int screenHeight = Screen.height;
-        inset = this.guiTexture.pixelInset;
         inset.height = screenHeight;
-        this.guiTexture.pixelInset = inset;
 
         // A negative half-screen offset lines the screen-sized inset up with the centred position,
         // which makes the image cover the whole screen.
         int xPosition = -Screen.width / 2;
-        inset = this.guiTexture.pixelInset;
         inset.x = xPosition;
-        this.guiTexture.pixelInset = inset;
 
         int yPosition = -Screen.height / 2;
-        inset = this.guiTexture.pixelInset;
         inset.y = yPosition;
         this.guiTexture.pixelInset = inset;
     }

@@ -46,25 +46,19 @@ public class gameFeedback : MonoBehaviour
         float width = thisButtonsOffState.width * scaleOfButton;
         Rect inset = thisGUITexture.pixelInset;
         inset.width = width;
-        thisGUITexture.pixelInset = inset;
 
         float height = thisButtonsOffState.height * scaleOfButton;
-        inset = thisGUITexture.pixelInset;
         inset.height = height;
-        thisGUITexture.pixelInset = inset;
 
 
         //PositionBasedOnItsScreenWidthAndHeight
 
         // x is xPosition percent of the width minus half the inset width, which centres the image
         // on that point.
-        float insetX = onePercentOfScreenWidth * xPosition - thisGUITexture.pixelInset.width / 2;
-        inset = thisGUITexture.pixelInset;
+        float insetX = onePercentOfScreenWidth * xPosition - inset.width / 2;
         inset.x = insetX;
-        thisGUITexture.pixelInset = inset;
 
-        float insetY = onePercentOfScreenHeight * yPosition - thisGUITexture.pixelInset.height / 2;
-        inset = thisGUITexture.pixelInset;
+        float insetY = onePercentOfScreenHeight * yPosition - inset.height / 2;
         inset.y = insetY;
         thisGUITexture.pixelInset = inset;
 
