@@ -7,30 +7,24 @@ public class fullScreenThis : MonoBehaviour
     public virtual void Awake()
     {
         //centering
-        float xCentre = 0.5f;
         // Viewport coordinates run from 0 to 1, so 0.5 on both axes centres the texture.
         Vector3 position = guiTexture.transform.position;
-        position.x = xCentre;
-        float yCentre = 0.5f;
-        position.y = yCentre;
+        position.x = 0.5f;
+        position.y = 0.5f;
         guiTexture.transform.position = position;
 
         //scaling
-        int screenWidth = Screen.width;
         // pixelInset is a struct, so the changes are made to a copy and then written back.
         Rect inset = this.guiTexture.pixelInset;
-        inset.width = screenWidth;
+        inset.width = Screen.width;
 
-        int screenHeight = Screen.height;
-        inset.height = screenHeight;
+        inset.height = Screen.height;
 
         // A negative half-screen offset lines the screen-sized inset up with the centred position,
         // which makes the image cover the whole screen.
-        int xPosition = -Screen.width / 2;
-        inset.x = xPosition;
+        inset.x = -Screen.width / 2;
 
-        int yPosition = -Screen.height / 2;
-        inset.y = yPosition;
+        inset.y = -Screen.height / 2;
         this.guiTexture.pixelInset = inset;
     }
 }

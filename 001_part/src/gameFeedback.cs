@@ -43,23 +43,19 @@ public class gameFeedback : MonoBehaviour
 
         //maintain scaling
 
-        float width = thisButtonsOffState.width * scaleOfButton;
         Rect inset = thisGUITexture.pixelInset;
-        inset.width = width;
+        inset.width = thisButtonsOffState.width * scaleOfButton;
 
-        float height = thisButtonsOffState.height * scaleOfButton;
-        inset.height = height;
+        inset.height = thisButtonsOffState.height * scaleOfButton;
 
 
         //PositionBasedOnItsScreenWidthAndHeight
 
         // x is xPosition percent of the width minus half the inset width, which centres the image
         // on that point.
-        float insetX = onePercentOfScreenWidth * xPosition - inset.width / 2;
-        inset.x = insetX;
+        inset.x = onePercentOfScreenWidth * xPosition - inset.width / 2;
 
-        float insetY = onePercentOfScreenHeight * yPosition - inset.height / 2;
-        inset.y = insetY;
+        inset.y = onePercentOfScreenHeight * yPosition - inset.height / 2;
         thisGUITexture.pixelInset = inset;
 
         thisButtonsRect = new Rect(thisGUITexture.pixelInset.x, thisGUITexture.pixelInset.y,
