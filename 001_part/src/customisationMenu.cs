@@ -3,7 +3,7 @@ using System;
 
 
 [System.Serializable]
-public partial class customisationMenu : MonoBehaviour
+public class customisationMenu : MonoBehaviour
 {
 
 	public float camMoveSpeed = 0.1f;

@@ -102,9 +102,6 @@ public class enemySpawnScript : MonoBehaviour
             // from every enemy, so the final point keeps its distance from all of them.
             foreach (GameObject zombie in GameObject.FindGameObjectsWithTag("EnemySpawn"))
             {
-                Vector3 positionOfThisZombie;
-                positionOfThisZombie = zombie.transform.position;
-
                 XToSpawnAt = spawnArea.transform.position.x -
                                        xScaleIWantToWorkWith / 2 +
                                         UnityEngine.Random.Range(0f, xScaleIWantToWorkWith);

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public partial class setPlayerShirtName : MonoBehaviour
+public class setPlayerShirtName : MonoBehaviour
 {
 	public GameObject oddAmountOfLetters;
 
